@@ -54,4 +54,15 @@ namespace ElnoZo
         public const string CR_MONTH = "月";
     }
 
+    //******************************************************************
+    //* 帳簿種別（0:現金 1:小口現金 2:預金 3:売掛金 4:ローン）
+    //******************************************************************
+    class TabKindCST
+    {
+        public static readonly string[] NAME = { "現金", "小口現金", "預金", "売掛金", "ローン" };
+        // 借方・貸方の見出し（TransactionDataForm と同じ）
+        public static readonly string[] DEBTOR = { "収入", "入金", "入金", "売上", "借入" };
+        public static readonly string[] CREDITOR = { "支出", "出金", "出金", "入金", "支払" };
+    }
+
 }

@@ -3,7 +3,7 @@ namespace ElnoZo
     /// <summary>
     /// 帳簿設定データ
     /// </summary>
-    public struct TabData
+    public struct TabData : IRowData
     {
         public uint id;                           // ID
         public int kind;                          // 帳簿種類
@@ -14,6 +14,12 @@ namespace ElnoZo
         public int cutoffDate;                    // 締日
         public int payMonth;                      // 支払月
         public int payDate;                       // 支払日
+
+        public uint dataId
+        {
+            get { return this.id; }
+            set { this.id = value; }
+        }
 
         /// <summary>
         /// ファイル書込み
@@ -64,5 +70,12 @@ namespace ElnoZo
 
             return 0;
         }
+    }
+
+    /// <summary>
+    /// 帳簿設定テーブルのデータ管理テーブル
+    /// </summary>
+    public class TabMgr : DataMgr<TabData>
+    {
     }
 }
