@@ -273,7 +273,7 @@ namespace ElnoZo {
 			DGV_AccountTitle.DataMember = "Main";
 
 			//列サイズ調整
-			DGV_AccountTitle.Columns["INDEX"].Width = 0;
+			DGV_AccountTitle.Columns["INDEX"].Width = DGV_AccountTitle.Columns["INDEX"].MinimumWidth;
 			DGV_AccountTitle.Columns["名称"].Width = 130;
 			DGV_AccountTitle.Columns["キーワード"].Width = 60;
 
@@ -290,7 +290,7 @@ namespace ElnoZo {
 			DGV_Tax.DataMember = "Main";
 
 			//列サイズ調整
-			DGV_Tax.Columns["INDEX"].Width = 0;
+			DGV_Tax.Columns["INDEX"].Width = DGV_Tax.Columns["INDEX"].MinimumWidth;
 			DGV_Tax.Columns["名称"].Width = 130;
 			DGV_Tax.Columns["キーワード"].Width = 60;
 
