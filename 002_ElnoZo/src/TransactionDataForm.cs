@@ -799,8 +799,10 @@ namespace ElnoZo {
 				//リターンではデータグリッドビューに入ったキーワードをコンボボックスに入れる
 				if (e.KeyCode == Keys.Return) {
 					// CurrentCell is null when no title matched; Return then only moves focus.
+					// The selection runs after this key is done, so that a message it shows cannot take
+					// the key's pending character and clear the selection (Mono clears it on a key press).
 					if (DGV_AccountTitle.CurrentCell != null) {
-						selectAccountTitleKeyword();
+						BeginInvoke(new MethodInvoker(selectAccountTitleKeyword));
 					}
 					e.SuppressKeyPress = true;	//Windows警告音止める
 				}
