@@ -59,6 +59,8 @@ namespace ElnoZo {
 			this.dateTimePicker1.TabStop = false;
 			this.dateTimePicker1.DropDown += new System.EventHandler(this.dateTimePicker1_DropDown);
 			this.dateTimePicker1.CloseUp += new System.EventHandler(this.dateTimePicker1_CloseUp);
+			// Mono never raises CloseUp; a date picked in the calendar arrives as ValueChanged.
+			this.dateTimePicker1.ValueChanged += new System.EventHandler(this.dateTimePicker1_CloseUp);
 			// 
 			// texBox_monthDay
 			// 
