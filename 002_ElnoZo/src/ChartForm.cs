@@ -256,10 +256,11 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             if (printDialog_CircularChart.ShowDialog() == DialogResult.OK)
             {
                 // Landscape is set only when an A4 size is found among the printer's paper sizes;
-                // otherwise the page settings are left as they are.
+                // otherwise the page settings are left as they are. Mono reports A4 as Custom, so
+                // its name counts too.
                 foreach (PaperSize p in printDocument_CircularChart.PrinterSettings.PaperSizes)
                 {
-                    if (p.Kind == PaperKind.A4)
+                    if (p.Kind == PaperKind.A4 || p.PaperName == "A4")
                     {
                         printDocument_CircularChart.DefaultPageSettings.PaperSize = p;
                         printDocument_CircularChart.DefaultPageSettings.Landscape = true;
@@ -330,7 +331,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             RectangleF textRectangle = new RectangleF(0, 30, 180, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf);
+            StrDraw.drawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf, e.Graphics);
             //グラフエリア描画
             CircularChart circularChart = new CircularChart(dataCircularChart, "円");
             Font font = new Font("MS UI Gothic", 12);
@@ -452,7 +453,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             {
                 foreach (PaperSize p in printDocument_LineChart.PrinterSettings.PaperSizes)
                 {
-                    if (p.Kind == PaperKind.A4)
+                    if (p.Kind == PaperKind.A4 || p.PaperName == "A4")
                     {
                         printDocument_LineChart.DefaultPageSettings.PaperSize = p;
                         printDocument_LineChart.DefaultPageSettings.Landscape = true;
@@ -490,7 +491,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             RectangleF textRectangle = new RectangleF(40, 30, 200, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf);
+            StrDraw.drawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf, e.Graphics);
             //グラフエリア描画
             LineChart chart = new LineChart(dataLineChart);
             Font font = new Font("MS UI Gothic", 10);
