@@ -187,15 +187,17 @@ namespace ElnoZo
             readDataset.companyData.get(out errMsg, out logMsg, out companyData);
             if (companyData.password != "")
             {
-                PasswordForm passwordForm = new PasswordForm();
-                if (passwordForm.ShowDialog(this) != DialogResult.OK)
+                using (PasswordForm passwordForm = new PasswordForm())
                 {
-                    return;
-                }
-                if (passwordForm.password != companyData.password)
-                {
-                    MessageBox.Show("パスワードが違います", "確認");
-                    return;
+                    if (passwordForm.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    if (passwordForm.password != companyData.password)
+                    {
+                        MessageBox.Show("パスワードが違います", "確認");
+                        return;
+                    }
                 }
             }
 
@@ -213,22 +215,24 @@ namespace ElnoZo
                 return;
             }
 
-            BasicInfoForm basicInfoForm = new BasicInfoForm();
-            basicInfoForm.ShowDialog(this);
-            if (!basicInfoForm.dialogIsOk)
+            using (BasicInfoForm basicInfoForm = new BasicInfoForm())
             {
-                return;
-            }
+                basicInfoForm.ShowDialog(this);
+                if (!basicInfoForm.dialogIsOk)
+                {
+                    return;
+                }
 
-            ElnoZoDatasetMgr newDataset = new ElnoZoDatasetMgr();
-            newDataset.create(out errMsg, out logMsg, basicInfoForm.company, basicInfoForm.year, basicInfoForm.month, basicInfoForm.cutoffDate, basicInfoForm.password, basicInfoForm.initialBalance);
-            if (newDataset.write(out errMsg, out logMsg, basicInfoForm.filePath) != 0)
-            {
-                MessageBox.Show(errMsg, "エラー");
-                return;
+                ElnoZoDatasetMgr newDataset = new ElnoZoDatasetMgr();
+                newDataset.create(out errMsg, out logMsg, basicInfoForm.company, basicInfoForm.year, basicInfoForm.month, basicInfoForm.cutoffDate, basicInfoForm.password, basicInfoForm.initialBalance);
+                if (newDataset.write(out errMsg, out logMsg, basicInfoForm.filePath) != 0)
+                {
+                    MessageBox.Show(errMsg, "エラー");
+                    return;
+                }
+                dataset = newDataset;
+                filePath = basicInfoForm.filePath;
             }
-            dataset = newDataset;
-            filePath = basicInfoForm.filePath;
             DISP();
         }
 
@@ -258,19 +262,21 @@ namespace ElnoZo
         private void menu_addTab_Click(object sender, EventArgs e)
         {
             string errMsg, logMsg;
-            TabDataForm tabDataForm = new TabDataForm();
-            tabDataForm.ShowDialog(this);
-            if (!tabDataForm.dialogIsOk)
+            using (TabDataForm tabDataForm = new TabDataForm())
             {
-                return;
-            }
+                tabDataForm.ShowDialog(this);
+                if (!tabDataForm.dialogIsOk)
+                {
+                    return;
+                }
 
-            TabData tabData = new TabData();
-            tabData.kind = tabDataForm.kind;
-            tabData.name = tabDataForm.tabName;
-            tabData.initialBalance = tabDataForm.initialBalance;
-            tabData.memo = "";
-            dataset.tab.add(out errMsg, out logMsg, tabData);
+                TabData tabData = new TabData();
+                tabData.kind = tabDataForm.kind;
+                tabData.name = tabDataForm.tabName;
+                tabData.initialBalance = tabDataForm.initialBalance;
+                tabData.memo = "";
+                dataset.tab.add(out errMsg, out logMsg, tabData);
+            }
             DISP();
             tabControl1.SelectedIndex = tabControl1.TabCount - 1;
         }
@@ -278,7 +284,10 @@ namespace ElnoZo
         private void menu_add_Click(object sender, EventArgs e)
         {
             TabData tabData = selectedTab();
-            new TransactionDataForm(dataset.transaction, dataset.tab, dataset.accountTitle, dataset.taxingDistrict, dataset.companyData, 0, tabData.kind, tabData.id, 0).ShowDialog(this);
+            using (TransactionDataForm transactionDataForm = new TransactionDataForm(dataset.transaction, dataset.tab, dataset.accountTitle, dataset.taxingDistrict, dataset.companyData, 0, tabData.kind, tabData.id, 0))
+            {
+                transactionDataForm.ShowDialog(this);
+            }
         }
 
         private void menu_change_Click(object sender, EventArgs e)
@@ -289,12 +298,18 @@ namespace ElnoZo
                 return;
             }
             TabData tabData = selectedTab();
-            new TransactionDataForm(dataset.transaction, dataset.tab, dataset.accountTitle, dataset.taxingDistrict, dataset.companyData, 1, tabData.kind, tabData.id, (uint)DGV_Transaction.SelectedRows[0].Tag).ShowDialog(this);
+            using (TransactionDataForm transactionDataForm = new TransactionDataForm(dataset.transaction, dataset.tab, dataset.accountTitle, dataset.taxingDistrict, dataset.companyData, 1, tabData.kind, tabData.id, (uint)DGV_Transaction.SelectedRows[0].Tag))
+            {
+                transactionDataForm.ShowDialog(this);
+            }
         }
 
         private void menu_chart_Click(object sender, EventArgs e)
         {
-            new ChartForm(dataset).ShowDialog(this);
+            using (ChartForm chartForm = new ChartForm(dataset))
+            {
+                chartForm.ShowDialog(this);
+            }
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
