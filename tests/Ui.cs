@@ -16,11 +16,13 @@ namespace Tests
     {
         public static List<string> messages = new List<string>();
         static List<Timer> timers = new List<Timer>();
+        public static Exception failure;
 
         /// <summary>Forgets the messages and the steps that an earlier test left unused.</summary>
         public static void reset()
         {
             messages.Clear();
+            failure = null;
             timers.ForEach(timer => timer.Dispose());
             timers.Clear();
         }
@@ -41,7 +43,16 @@ namespace Tests
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
                 if (form == null) return;
                 done.Add(form);
-                queue.Dequeue()(form);
+                try
+                {
+                    queue.Dequeue()(form);
+                }
+                catch (Exception stepFailure)
+                {
+                    // A failed step closes its window, so that the test goes on to report it.
+                    failure = failure ?? stepFailure;
+                    form.Close();
+                }
             };
             timer.Start();
         }
