@@ -10,11 +10,13 @@ namespace Tests
     {
         string errMsg, logMsg;
 
-        List<TransactionData> all(TransactionDataMgr mgr)
+        /// <summary>Every entry in the stored order.</summary>
+        public static List<TransactionData> all(TransactionDataMgr mgr)
         {
             List<TransactionData> list = new List<TransactionData>();
             for (uint i = 0; i < mgr.count; i++)
             {
+                string errMsg, logMsg;
                 TransactionData data;
                 mgr.getByOrder(out errMsg, out logMsg, out data, i);
                 list.Add(data);
