@@ -73,9 +73,8 @@ namespace ElnoZo
                 return;
             }
 
-            TabData tabData;
+            TabData tabData = selectedTab();
             CompanyData companyData;
-            dataset.tab.getByOrder(out errMsg, out logMsg, out tabData, (uint)tabControl1.SelectedIndex);
             dataset.companyData.get(out errMsg, out logMsg, out companyData);
 
             DGV_Transaction.Columns.Add("日付", "日付");
