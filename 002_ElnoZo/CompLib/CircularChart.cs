@@ -84,19 +84,25 @@ namespace CompLib
                 if (sideEnd > sideStart)
                 {
                     Color fill = color(i);
-                    GraphicsPath side = new GraphicsPath();
-                    side.AddArc(x, y + depth, width, height, sideStart, sideEnd - sideStart);
-                    side.AddArc(x, y, width, height, sideEnd, sideStart - sideEnd);
-                    side.CloseFigure();
-                    g.FillPath(new SolidBrush(Color.FromArgb(fill.R * 2 / 3, fill.G * 2 / 3, fill.B * 2 / 3)), side);
-                    g.DrawPath(pen, side);
+                    using (GraphicsPath side = new GraphicsPath())
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(fill.R * 2 / 3, fill.G * 2 / 3, fill.B * 2 / 3)))
+                    {
+                        side.AddArc(x, y + depth, width, height, sideStart, sideEnd - sideStart);
+                        side.AddArc(x, y, width, height, sideEnd, sideStart - sideEnd);
+                        side.CloseFigure();
+                        g.FillPath(brush, side);
+                        g.DrawPath(pen, side);
+                    }
                 }
                 start += sweep(i);
             }
             start = -90;
             for (int i = 0; i < data.Count; i++)
             {
-                g.FillPie(new SolidBrush(color(i)), x, y, width, height, start, sweep(i));
+                using (SolidBrush brush = new SolidBrush(color(i)))
+                {
+                    g.FillPie(brush, x, y, width, height, start, sweep(i));
+                }
                 g.DrawPie(pen, x, y, width, height, start, sweep(i));
                 start += sweep(i);
             }
@@ -120,12 +126,17 @@ namespace CompLib
             for (int i = 0; i < data.Count; i++)
             {
                 float top = y + line * i;
-                g.FillRectangle(new SolidBrush(color(i)), x, top + line * 0.15f, line * 0.7f, line * 0.7f);
+                using (SolidBrush brush = new SolidBrush(color(i)))
+                {
+                    g.FillRectangle(brush, x, top + line * 0.15f, line * 0.7f, line * 0.7f);
+                }
                 g.DrawRectangle(pen, x, top + line * 0.15f, line * 0.7f, line * 0.7f);
                 StrDraw.drawString(data[i].label, font, Brushes.Black, new RectangleF(x + line, top, line * 7, line), left, g);
                 StrDraw.drawString(data[i].num.ToString("#,0") + unit, font, Brushes.Black, new RectangleF(x, top, line * 13, line), right, g);
                 StrDraw.drawString((Math.Abs(data[i].num) / total * 100).ToString("0.0") + "%", font, Brushes.Black, new RectangleF(x, top, line * 17, line), right, g);
             }
+            left.Dispose();
+            right.Dispose();
         }
     }
 }

@@ -236,7 +236,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             RectangleF textRectangle = new RectangleF(0, 10, 470, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf);
+            e.Graphics.DrawString(year, fontWork, Brushes.Blue, textRectangle, sf);
             //グラフエリア描画
             CircularChart circularChart = new CircularChart(dataCircularChart, "円");
             Font font = new Font("MS UI Gothic", 10.5f);
@@ -245,6 +245,10 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             // The legend is moved down by half a line for each entry fewer than 25, so it stays
             // vertically centred whatever the entry count; with 25 entries the offset is just 13.
             circularChart.drawExNote(510, 13 + font.GetHeight(e.Graphics) * (25 - dataCircularChart.Count) / 2, font, pen, e.Graphics);
+            fontWork.Dispose();
+            sf.Dispose();
+            font.Dispose();
+            pen.Dispose();
             label_NoData_CircularChart.Visible = false;
             btn_print_CircularChart.Enabled = true;
         }
