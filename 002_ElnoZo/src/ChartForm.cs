@@ -29,9 +29,9 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             AccountTitleData accountTitleData;
             List<TransactionData> findTransactionData = new List<TransactionData>();
             dataset = elnoZoDataset;
-            string loginUserId, loginPassword;
+            string errMsg, logMsg;
             //円グラフタブ表示
-            dataset.companyData.get(out loginUserId, out loginPassword, out companyData);
+            dataset.companyData.get(out errMsg, out logMsg, out companyData);
             cmBox_CircularChart.Items.Clear();
             cmBox_CircularChart.Items.Add("全て");
             for (int i = -1; i < 11; i++)
@@ -46,11 +46,11 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             //折線グラフの費目選択コンボボックス初期化
             for (uint i = 0; i < dataset.accountTitle.count; i++)
             { 
-                dataset.accountTitle.getByOrder(out loginUserId, out loginPassword, out accountTitleData, 0, i);
+                dataset.accountTitle.getByOrder(out errMsg, out logMsg, out accountTitleData, 0, i);
                 if (accountTitleData.intendTab == true) continue;
                 // With the period flag off this asks whether the category has any transaction at
                 // all; categories with none are left out of both line-chart lists.
-                dataset.getSearchData(out loginUserId, out loginPassword, out findTransactionData, true, 0, false, accountTitleData.id, false, "", false, "", false, 0, 0, false, 0, 0);
+                dataset.getSearchData(out errMsg, out logMsg, out findTransactionData, true, 0, false, accountTitleData.id, false, "", false, "", false, 0, 0, false, 0, 0);
                 if (findTransactionData.Count != 0)
                 {
                     // dispBPArea 0 puts a category on the income side, 1 on the outgo side and 2
@@ -94,7 +94,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             List<CircularChartData> sortedCircularCharData = new List<CircularChartData>();
             CircularChartData circularChartDataWork = new CircularChartData();
             decimal sumWork;
-            string loginUserId, loginPassword;
+            string errMsg, logMsg;
             CompanyData companyData;
             AccountTitleData accountTitleData;
             TabData tabData;
@@ -115,7 +115,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             else
             {
                 periodFlag = true;
-                dataset.companyData.get(out loginUserId, out loginPassword, out companyData);
+                dataset.companyData.get(out errMsg, out logMsg, out companyData);
                 if (companyData.cutoffDate == 31)
                 {
                     // With the cutoff at 31 each entry is a whole calendar month written as
@@ -143,18 +143,18 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             dataCircularChart.Clear();
             for (i = 0; i < dataset.accountTitle.count; i++)
             {
-                dataset.accountTitle.getByOrder(out loginUserId, out loginPassword, out accountTitleData, 0, i);
+                dataset.accountTitle.getByOrder(out errMsg, out logMsg, out accountTitleData, 0, i);
                 if (accountTitleData.intendTab == true) continue;
                 if (!(accountTitleData.CfgCash.dispBPArea == 2
                     || accountTitleData.CfgCash.dispBPArea == 0 && radioBtn_Income_CircularChart.Checked
                     || accountTitleData.CfgCash.dispBPArea == 1 && radioBtn_Outgo_CircularChart.Checked)) continue;
-                dataset.getSearchData(out loginUserId, out loginPassword, out findTransactionData, true, 0, false, accountTitleData.id, false, "", false, "", periodFlag, startDate, endDate, false, 0, 0);
+                dataset.getSearchData(out errMsg, out logMsg, out findTransactionData, true, 0, false, accountTitleData.id, false, "", false, "", periodFlag, startDate, endDate, false, 0, 0);
                 if (findTransactionData.Count != 0)
                 {
                     sumWork = 0;
                     for (j = 0; j < findTransactionData.Count; j++)
                     {
-                        dataset.tab.getById(out loginUserId, out loginPassword, out tabData, findTransactionData[j].idTab);
+                        dataset.tab.getById(out errMsg, out logMsg, out tabData, findTransactionData[j].idTab);
                         if (radioBtn_Income_CircularChart.Checked)
                         {
                             // For tabs of kind 4 debtor and creditor swap roles: income is read
@@ -215,9 +215,9 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
                 return;
             }
             //タイトル表示
-            string loginUserId, loginPassword;
+            string errMsg, logMsg;
             CompanyData companyData;
-            dataset.companyData.get(out loginUserId, out loginPassword, out companyData);//企業マスタ・データ取得
+            dataset.companyData.get(out errMsg, out logMsg, out companyData);//企業マスタ・データ取得
             Font fontWork = new Font("MS UI Gothic", 12, FontStyle.Bold);
             string year;
             if (cmBox_CircularChart.SelectedIndex == 0)
@@ -316,9 +316,9 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             // showed.
             makeCircularChartData();
             //タイトル表示
-            string loginUserId, loginPassword;
+            string errMsg, logMsg;
             CompanyData companyData;
-            dataset.companyData.get(out loginUserId, out loginPassword, out companyData);//企業マスタ・データ取得
+            dataset.companyData.get(out errMsg, out logMsg, out companyData);//企業マスタ・データ取得
             Font fontWork = new Font("MS UI Gothic", 16, FontStyle.Bold);
             string year;
             if (cmBox_CircularChart.SelectedIndex == 0)
@@ -351,7 +351,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
         {
             LineChartData workLineData = new LineChartData();
             decimal sumWork;
-            string loginUserId, loginPassword;
+            string errMsg, logMsg;
             CompanyData companyData;
             AccountTitleData accountTitleData;
             TabData tabData;
@@ -370,7 +370,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             for (i = 0; i < 12; i++)
             {
                 monthSpan = i - 1;
-                dataset.companyData.get(out loginUserId, out loginPassword, out companyData);
+                dataset.companyData.get(out errMsg, out logMsg, out companyData);
                 if (companyData.cutoffDate == 31)
                 {
                     startDate = (companyData.year + (companyData.month + monthSpan) / 12) * 10000
@@ -394,11 +394,11 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
                 {
                     accountTitleData = outgoAccountTitleList[cmBox_LineChartOutgo.SelectedIndex];
                 }
-                dataset.getSearchData(out loginUserId, out loginPassword, out findTransactionData, true, 0, false, accountTitleData.id, false, "", false, "", true, startDate, endDate, false, 0, 0);
+                dataset.getSearchData(out errMsg, out logMsg, out findTransactionData, true, 0, false, accountTitleData.id, false, "", false, "", true, startDate, endDate, false, 0, 0);
                 sumWork = 0;
                 for (j = 0; j < findTransactionData.Count; j++)
                 {
-                    dataset.tab.getById(out loginUserId, out loginPassword, out tabData, findTransactionData[j].idTab);
+                    dataset.tab.getById(out errMsg, out logMsg, out tabData, findTransactionData[j].idTab);
                     if (radioBtn_Income_LineChart.Checked)
                     {
                         sumWork += tabData.kind == 4 ? findTransactionData[j].creditor : findTransactionData[j].debtor;
