@@ -219,16 +219,16 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             CompanyData companyData;
             dataset.companyData.get(out errMsg, out logMsg, out companyData);//企業マスタ・データ取得
             Font fontWork = new Font("MS UI Gothic", 12, FontStyle.Bold);
-            string year;
+            string title;
             if (cmBox_CircularChart.SelectedIndex == 0)
             {
-                year = companyData.year + "年度 全" + (radioBtn_Income_CircularChart.Checked ? "収入" : "支出");
+                title = companyData.year + "年度 全" + (radioBtn_Income_CircularChart.Checked ? "収入" : "支出");
             }
             else
             {
                 // Strips the trailing "月" from the combo text so only the month number goes into
                 // the title.
-                year = companyData.year + "年"
+                title = companyData.year + "年"
                     + cmBox_CircularChart.Text.Substring(0, cmBox_CircularChart.Text.Length - 1)
                     + "月度 " + (radioBtn_Income_CircularChart.Checked ? "収入" : "支出");
             }
@@ -236,7 +236,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             RectangleF textRectangle = new RectangleF(0, 10, 470, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(year, fontWork, Brushes.Blue, textRectangle, sf);
+            e.Graphics.DrawString(title, fontWork, Brushes.Blue, textRectangle, sf);
             //グラフエリア描画
             CircularChart circularChart = new CircularChart(dataCircularChart, "円");
             Font font = new Font("MS UI Gothic", 10.5f);
@@ -320,14 +320,14 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             CompanyData companyData;
             dataset.companyData.get(out errMsg, out logMsg, out companyData);//企業マスタ・データ取得
             Font fontWork = new Font("MS UI Gothic", 16, FontStyle.Bold);
-            string year;
+            string title;
             if (cmBox_CircularChart.SelectedIndex == 0)
             {
-                year = companyData.year + "年度 全" + (radioBtn_Income_CircularChart.Checked ? "収入" : "支出");
+                title = companyData.year + "年度 全" + (radioBtn_Income_CircularChart.Checked ? "収入" : "支出");
             }
             else
             {
-                year = companyData.year + "年"
+                title = companyData.year + "年"
                     + cmBox_CircularChart.Text.Substring(0, cmBox_CircularChart.Text.Length - 1)
                     + "月度 " + (radioBtn_Income_CircularChart.Checked ? "収入" : "支出");
             }
@@ -335,7 +335,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             RectangleF textRectangle = new RectangleF(0, 30, 180, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            StrDraw.drawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf, e.Graphics);
+            StrDraw.drawString(title, fontWork, new SolidBrush(Color.Blue), textRectangle, sf, e.Graphics);
             //グラフエリア描画
             CircularChart circularChart = new CircularChart(dataCircularChart, "円");
             Font font = new Font("MS UI Gothic", 12);
@@ -432,12 +432,12 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             //タイトル表示
             Font fontWork = new Font("MS UI Gothic", 12, FontStyle.Bold);
             // The line chart title is the selected category name.
-            string year = radioBtn_Income_LineChart.Checked ? cmBox_LineChartIncome.Text : cmBox_LineChartOutgo.Text;
+            string title = radioBtn_Income_LineChart.Checked ? cmBox_LineChartIncome.Text : cmBox_LineChartOutgo.Text;
             float textHeight = fontWork.GetHeight(e.Graphics);
             RectangleF textRectangle = new RectangleF(40, 30, 650, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf);
+            e.Graphics.DrawString(title, fontWork, new SolidBrush(Color.Blue), textRectangle, sf);
             //グラフエリア描画
             LineChart chart = new LineChart(dataLineChart);
             Font font = new Font("MS UI Gothic", 9);
@@ -490,12 +490,12 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
             e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Millimeter;         //ミリメートル単位指定
             //タイトル表示
             Font fontWork = new Font("MS UI Gothic", 16, FontStyle.Bold);
-            string year = radioBtn_Income_LineChart.Checked ? cmBox_LineChartIncome.Text : cmBox_LineChartOutgo.Text;
+            string title = radioBtn_Income_LineChart.Checked ? cmBox_LineChartIncome.Text : cmBox_LineChartOutgo.Text;
             float textHeight = fontWork.GetHeight(e.Graphics);
             RectangleF textRectangle = new RectangleF(40, 30, 200, textHeight);
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
             sf.Alignment = StringAlignment.Center;
-            StrDraw.drawString(year, fontWork, new SolidBrush(Color.Blue), textRectangle, sf, e.Graphics);
+            StrDraw.drawString(title, fontWork, new SolidBrush(Color.Blue), textRectangle, sf, e.Graphics);
             //グラフエリア描画
             LineChart chart = new LineChart(dataLineChart);
             Font font = new Font("MS UI Gothic", 10);
