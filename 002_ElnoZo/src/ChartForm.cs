@@ -91,7 +91,7 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
          * **************************************/
         private void makeCircularChartData()
         {
-            List<CircularChartData> sortedCircularCharData = new List<CircularChartData>();
+            List<CircularChartData> sortedCircularChartData = new List<CircularChartData>();
             CircularChartData circularChartDataWork = new CircularChartData();
             decimal sumWork;
             string errMsg, logMsg;
@@ -171,27 +171,27 @@ namespace ElnoZo        //帳簿コンポーネントの名前空間
                     if (sumWork == 0) continue;
                     // Insertion by descending absolute value, so large negative totals also rank
                     // high; a total equal to an existing one is placed after it.
-                    for (j = 0; j < sortedCircularCharData.Count; j++)
+                    for (j = 0; j < sortedCircularChartData.Count; j++)
                     {
-                        if (Math.Abs(sumWork) > Math.Abs(sortedCircularCharData[j].num)) break;
+                        if (Math.Abs(sumWork) > Math.Abs(sortedCircularChartData[j].num)) break;
                     }
                     circularChartDataWork.label = accountTitleData.name;
                     circularChartDataWork.num = sumWork;
-                    sortedCircularCharData.Insert(j, circularChartDataWork);
+                    sortedCircularChartData.Insert(j, circularChartDataWork);
                 }
             }
             /* "その他"データ作成 */
-            for (j = 0; j < 24 && j < sortedCircularCharData.Count; j++)
+            for (j = 0; j < 24 && j < sortedCircularChartData.Count; j++)
             {
-                dataCircularChart.Add(sortedCircularCharData[j]);
+                dataCircularChart.Add(sortedCircularChartData[j]);
             }
-            if (sortedCircularCharData.Count > 24)
+            if (sortedCircularChartData.Count > 24)
             {
                 circularChartDataWork.label = "その他";
                 circularChartDataWork.num = 0;
-                for (; j < sortedCircularCharData.Count; j++)
+                for (; j < sortedCircularChartData.Count; j++)
                 {
-                    circularChartDataWork.num += sortedCircularCharData[j].num;
+                    circularChartDataWork.num += sortedCircularChartData[j].num;
                 }
                 dataCircularChart.Add(circularChartDataWork);
             }
