@@ -23,7 +23,7 @@ namespace ElnoZo {
 		/// </summary>
 		List<TaxingDistrictData> taxingDistrictList = new List<TaxingDistrictData>();	//課税区分リスト
 		/// <summary>
-		/// Rebuilt by cmBox_compationTab_ItemSet. Its positions equal the cmBox_compationTab items,
+		/// Rebuilt by cmBox_companionTab_ItemSet. Its positions equal the cmBox_companionTab items,
 		/// which Btn_input_Click uses to read the counterpart id and kind.
 		/// </summary>
 		List<TabData> tabList = new List<TabData>();		//帳簿リスト（同種の帳簿のみ）
@@ -144,8 +144,8 @@ namespace ElnoZo {
 			}
 
 			//相手帳簿コンボボックスは無効
-			lbl_compationTab.Visible = false;
-			cmBox_compationTab.Visible = false;
+			lbl_companionTab.Visible = false;
+			cmBox_companionTab.Visible = false;
 
 			//費目コンボボックスに費目リストから出力（入力、変更で有効になっている費目のみ）
 			AccountTitleCfgData tmpCfg = new AccountTitleCfgData();	//条件分岐で最後に取り出す費目設定
@@ -245,14 +245,14 @@ namespace ElnoZo {
 			cmBox_memo_ItemSet();
 			//相手帳簿
 			if (accountTitleList[cmBox_AccountTitle.SelectedIndex].intendTab == true) {	//コンボボックスの費目が相手帳簿指定であれば
-				cmBox_compationTab_ItemSet();											//相手帳簿リストを設定
+				cmBox_companionTab_ItemSet();											//相手帳簿リストを設定
 				//修正するなら相手帳簿表示
 				if (InputOrChange == 1) {
 					// If the stored counterpart no longer qualifies, the first book chosen by
-					// cmBox_compationTab_ItemSet stays selected.
+					// cmBox_companionTab_ItemSet stays selected.
 					for (int i = 0; i < tabList.Count; i++) {							//構築した相手帳簿コンボリスト表示分ループ
 						if (changeTransaction.idCompanionTab == tabList[i].id) {
-							cmBox_compationTab.SelectedIndex = i;						//その中に現在のIDがあればコンボボックスを現在IDにあわせる
+							cmBox_companionTab.SelectedIndex = i;						//その中に現在のIDがあればコンボボックスを現在IDにあわせる
 						}
 					}
 				}
@@ -336,15 +336,15 @@ namespace ElnoZo {
 		/// <summary>
 		/// 相手帳簿 設定
 		/// </summary>
-		void cmBox_compationTab_ItemSet() {
+		void cmBox_companionTab_ItemSet() {
 			// Both lists are cleared together so that tabList positions stay equal to the combo
 			// item positions.
 			tabList.Clear();			//相手帳簿リストのクリア（クリアしてないと入るたびに入力される）
-			this.cmBox_compationTab.Items.Clear();		//相手帳簿コンボのアイテムをクリア
+			this.cmBox_companionTab.Items.Clear();		//相手帳簿コンボのアイテムをクリア
 			//費目列の選択アイテムが相手帳簿だったら
 			if (accountTitleList[cmBox_AccountTitle.SelectedIndex].intendTab) {
-				this.lbl_compationTab.Visible = true;
-				this.cmBox_compationTab.Visible = true;
+				this.lbl_companionTab.Visible = true;
+				this.cmBox_companionTab.Visible = true;
 				//帳簿リスト設定
 				for (uint i = 0; i < tabMgr.count; i++) {
 					TabData tabData;
@@ -354,7 +354,7 @@ namespace ElnoZo {
 					// qualify.
 					if (tabData.id != inputTabId && accountTitleList[cmBox_AccountTitle.SelectedIndex].tabKind == tabData.kind) {	//今入力している帳簿以外かつ費目で指定した種類の帳簿のみ
 						tabList.Add(tabData);
-						cmBox_compationTab.Items.Add(tabData.name);
+						cmBox_companionTab.Items.Add(tabData.name);
 					}
 				}
 
@@ -369,11 +369,11 @@ namespace ElnoZo {
 					return;
 				} else {
 					//帳簿リストのインデックスは0を選択
-					cmBox_compationTab.SelectedIndex = 0;
+					cmBox_companionTab.SelectedIndex = 0;
 				}
 			} else {
-				this.lbl_compationTab.Visible = false;
-				this.cmBox_compationTab.Visible = false;
+				this.lbl_companionTab.Visible = false;
+				this.cmBox_companionTab.Visible = false;
 			}
 			//入力できる相手帳簿が有った場合は入力ボタンを有効としておく
 			btn_input.Enabled = true;
@@ -403,7 +403,7 @@ namespace ElnoZo {
 			DateTime nowDate = System.DateTime.Today;
 
 			//費目指定の場合（相手帳簿コンボが見えていれば）費目と相手帳簿を処理
-			if (cmBox_compationTab.Visible == true) {
+			if (cmBox_companionTab.Visible == true) {
 				// idAccountTitle becomes the first title, in manager order, that names a
 				// counterpart book of this book's own kind. It stays 0 when no title does.
 				for (uint i = 0; i < accountTitleMgr.count; i++) {							//全費目数ループ
@@ -414,8 +414,8 @@ namespace ElnoZo {
 						break;
 					}
 				}
-				idCompanionTab = tabList[cmBox_compationTab.SelectedIndex].id;									//相手帳簿IDを指定
-				tabKindCounterpart = tabList[cmBox_compationTab.SelectedIndex].kind;
+				idCompanionTab = tabList[cmBox_companionTab.SelectedIndex].id;									//相手帳簿IDを指定
+				tabKindCounterpart = tabList[cmBox_companionTab.SelectedIndex].kind;
 			}
 
 			//入力された月日から日付を作成
@@ -461,7 +461,7 @@ namespace ElnoZo {
 				// decimal.Parse's default number style accepts the thousands commas that
 				// Leave_MoneyInput inserts. The update date is today as yyyymmdd, for example
 				// 20210315. Owner must be a MainFrom, whose DISP refreshes after each save.
-				transactionDataMgr.add(out strErrorMessageID, out strErrorMessageVal, idm, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_compationTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
+				transactionDataMgr.add(out strErrorMessageID, out strErrorMessageVal, idm, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_companionTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
 
 				//親フォームの内容を更新
 				((MainFrom)Owner).DISP();
@@ -479,7 +479,7 @@ namespace ElnoZo {
 			//変更だったら更新
 			} else if (sender.Equals(btn_change)) {
 				// A correction keeps the entry's id and closes the form after saving.
-				transactionDataMgr.change(out strErrorMessageID, out strErrorMessageVal, changeTransaction.id, idm, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_compationTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
+				transactionDataMgr.change(out strErrorMessageID, out strErrorMessageVal, changeTransaction.id, idm, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_companionTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
 
 				//親フォームの内容を更新
 				((MainFrom)Owner).DISP();
@@ -674,7 +674,7 @@ namespace ElnoZo {
 			cmBox_memo_ItemSet();
 
 			//相手帳簿リストを変更
-			cmBox_compationTab_ItemSet();
+			cmBox_companionTab_ItemSet();
 
 			//借方貸方の入出力を決定
 			dispBPArea_VisibleSet();
@@ -834,7 +834,7 @@ namespace ElnoZo {
 			cmBox_memo_ItemSet();
 
 			//相手帳簿リストを変更
-			cmBox_compationTab_ItemSet();
+			cmBox_companionTab_ItemSet();
 
 			//借方貸方の入出力を決定
 			dispBPArea_VisibleSet();
