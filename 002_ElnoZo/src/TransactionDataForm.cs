@@ -100,8 +100,7 @@ namespace ElnoZo {
 			}
 
 			//会社決算年月から取引日付入力可能範囲取得
-			string strErrorMessageID2, strErrorMessageVal2;
-			companyDataMgr.get(out strErrorMessageID2, out strErrorMessageVal2, out companyData);
+			companyDataMgr.get(out strErrorMessageID, out strErrorMessageVal, out companyData);
 			// A cutoff of 31 means the period runs for one year from the first of the given month:
 			// year 2020 and month 4 give 2020-04-01 to 2021-03-31. Otherwise the period starts the
 			// day after the cutoff in the month before: cutoff 20 gives 2020-03-21 to 2021-03-20.
