@@ -418,16 +418,16 @@ namespace ElnoZo {
 			}
 
 			//入力された月日から日付を作成
-			int idm;
+			int inputDate;
 			// The stored date is a yyyymmdd integer, and its year is chosen from the fiscal period
 			// because month and day alone don't fix it. With a month-end cutoff, year 2020 and
 			// month 4, "3/15" becomes 20210315 and "4/1" becomes 20200401. inputCheck must run
 			// first, because nothing here catches a parse failure.
 			if (companyData.cutoffDate == 31) {						//決算区分が末日なら入力されたデータは年が必要
 				if (int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) < companyData.month) {		//入力月が当社の決算月より前ならデータの年単位は決算年＋１
-					idm = (companyData.year + 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
+					inputDate = (companyData.year + 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
 				} else {											//入力月が当社決算月以降ならデータの年単位は決算年と同じ
-					idm = companyData.year * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
+					inputDate = companyData.year * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
 				}
 			} else {											//決算日が末日じゃなければデータは年が必要
 				int inputMonth = int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/")));					//入力月の抽出
@@ -439,18 +439,18 @@ namespace ElnoZo {
 				if (companyData.month != 1) {
 					if (inputMonth >= (companyData.month - 1)) {
 						if (inputMonth != (companyData.month - 1) || inputDay > companyData.cutoffDate) {
-							idm = (companyData.year + 0) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));		//決算前月以降で、決算前月なら入力日が決算日より後であれば決算年
+							inputDate = (companyData.year + 0) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));		//決算前月以降で、決算前月なら入力日が決算日より後であれば決算年
 						} else {
-							idm = (companyData.year + 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));			//上記不一致なら次年度
+							inputDate = (companyData.year + 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));			//上記不一致なら次年度
 						}
 					} else {
-						idm = (companyData.year + 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));				//決算前々月以下であれば次年度
+						inputDate = (companyData.year + 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));				//決算前々月以下であれば次年度
 					}
 				} else {								//決算月が１であれば12月の決算日より後は前年、それ以外は決算年
 					if (inputMonth != 12 || inputDay <= companyData.cutoffDate) {
-						idm = companyData.year * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
+						inputDate = companyData.year * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
 					} else {
-						idm = (companyData.year - 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
+						inputDate = (companyData.year - 1) * 10000 + int.Parse(texBox_monthDay.Text.Substring(0, texBox_monthDay.Text.IndexOf("/"))) * 100 + int.Parse(texBox_monthDay.Text.Substring(texBox_monthDay.Text.IndexOf("/") + 1, texBox_monthDay.Text.Length - (texBox_monthDay.Text.IndexOf("/") + 1)));
 					}
 				}
 			}
@@ -460,7 +460,7 @@ namespace ElnoZo {
 				// decimal.Parse's default number style accepts the thousands commas that
 				// Leave_MoneyInput inserts. The update date is today as yyyymmdd, for example
 				// 20210315. Owner must be a MainFrom, whose DISP refreshes after each save.
-				transactionDataMgr.add(out strErrorMessageID, out strErrorMessageVal, idm, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_companionTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
+				transactionDataMgr.add(out strErrorMessageID, out strErrorMessageVal, inputDate, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_companionTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
 
 				//親フォームの内容を更新
 				((MainFrom)Owner).DISP();
@@ -478,7 +478,7 @@ namespace ElnoZo {
 			//変更だったら更新
 			} else if (sender.Equals(btn_change)) {
 				// A correction keeps the entry's id and closes the form after saving.
-				transactionDataMgr.change(out strErrorMessageID, out strErrorMessageVal, changeTransaction.id, idm, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_companionTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
+				transactionDataMgr.change(out strErrorMessageID, out strErrorMessageVal, changeTransaction.id, inputDate, cmBox_memo.Text, texBox_freeMemo.Text, inputTabId, accountTitleList[cmBox_AccountTitle.SelectedIndex].id, taxingDistrictList[cmBox_taxingDistrict.SelectedIndex].id, decimal.Parse(texBox_debtor.Text), decimal.Parse(texBox_creditor.Text), nowDate.Year * 10000 + nowDate.Month * 100 + nowDate.Day, cmBox_companionTab.Visible, idAccountTitle, idCompanionTab, this.inputTabKind, tabKindCounterpart);
 
 				//親フォームの内容を更新
 				((MainFrom)Owner).DISP();
