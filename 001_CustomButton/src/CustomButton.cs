@@ -110,12 +110,12 @@ namespace CustomButton
 
 			base.OnMouseUp(mevent);
 			// オーバー情報取得する。
-			Point	rect	= MousePosition;
+			Point	posMouse	= MousePosition;
 			Point	posLeft	= this.PointToScreen(new Point(0, 0));  
 			// Compares screen coordinates, with the edges counted as inside, so releasing over the
 			// button returns to hover and releasing elsewhere returns to rest.
-			if(		(rect.X >= posLeft.X && rect.X <= posLeft.X+this.Size.Width)&&
-				(rect.Y >= posLeft.Y && rect.Y <= posLeft.Y+this.Size.Height))
+			if(		(posMouse.X >= posLeft.X && posMouse.X <= posLeft.X+this.Size.Width)&&
+				(posMouse.Y >= posLeft.Y && posMouse.Y <= posLeft.Y+this.Size.Height))
 			{
 				state = STATE_MOUSEOVER;
 			}    
